@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BralaDor.Tests {
+    /// <summary>
+    /// Runs the toolkit's jobs against a phone folder for the stand-in tool (stubs/idevice).
+    /// The tests share STUB_DEVICE and Settings.Enab, so they stay in this one class.
+    /// </summary>
+    public class ToolkitTests {
+        private readonly Sysdiagnose_Log_Toolkit form = new Sysdiagnose_Log_Toolkit();
+        private readonly string phone = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "00008030-TEST");
+        private readonly string exported = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+        public ToolkitTests() {
+            Directory.CreateDirectory(Path.Combine(phone, "CrashReports"));
+            Directory.CreateDirectory(exported);
+            File.WriteAllText(Path.Combine(phone, "CrashReports", "a.ips"), "a");
+            File.WriteAllText(Path.Combine(phone, "CrashReports", "b.ips"), "b");
+            Environment.SetEnvironmentVariable("STUB_DEVICE", phone);
+        }
+
+        private string Log => form.Controls["ApplicationLogTextBox"].Text;
+
+        private string Newdir => Sysdiagnose_Log_Toolkit.newDir;
+
+        private void Pair() => File.WriteAllText(Path.Combine(phone, "paired"), "");
+
+        [Fact]
+        public void StartWritesTheToolsIntoANewFolder() {
+            Assert.Equal(12, Directory.GetFiles(Newdir).Length);
+            Assert.NotEqual(0, new FileInfo(Path.Combine(Newdir, "idevicepair.exe")).Length);
+        }
+
+        [Fact]
+        public void PairMarksThePhonePaired() {
+            form.PairThread(Newdir);
+            Assert.Equal("SUCCESS: Paired with device 00008030-TEST\n", Log);
+            Assert.True(File.Exists(Path.Combine(phone, "paired")));
+        }
+
+        [Fact]
+        public void UnpairRemovesThePairing() {
+            Pair();
+            form.UnPairThread(Newdir);
+            Assert.Equal("SUCCESS: Unpaired with device 00008030-TEST\n", Log);
+            Assert.False(File.Exists(Path.Combine(phone, "paired")));
+        }
+
+        [Fact]
+        public void ExportKeepsTheLogsOnThePhone() {
+            Pair();
+            form.SaveLogThread(Newdir, exported);
+            Assert.Equal("Copy: a.ips\nCopy: b.ips\nDone.\nSaved to: \"" + exported + "\"\n", Log);
+            Assert.Equal(2, Directory.GetFiles(exported).Length);
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(phone, "CrashReports")).Length);
+        }
+
+        [Fact]
+        public void ExportWithDeleteEmptiesThePhone() {
+            Pair();
+            form.SaveLogDelThread(Newdir, exported);
+            Assert.Equal("b", File.ReadAllText(Path.Combine(exported, "b.ips")));
+            Assert.Empty(Directory.GetFiles(Path.Combine(phone, "CrashReports")));
+        }
+
+        [Fact]
+        public void SettingsRadioButtonsChooseWhetherExportDeletes() {
+            Settings settings = new Settings();
+            ((RadioButton)settings.Controls["TrashEnable"]).Checked = true;
+            Assert.True(Settings.Enab);
+            ((RadioButton)settings.Controls["NoTrash"]).Checked = true;
+            Assert.False(Settings.Enab);
+        }
+
+        [Fact]
+        public void ClearEmptiesTheLogBox() {
+            form.AppendAppLogTextBox("Pairing Device:\n");
+            form.ClearBoxes();
+            Assert.Equal("", Log);
+        }
+
+        [Fact]
+        public void WithoutAPhoneTheToolSaysSo() {
+            Environment.SetEnvironmentVariable("STUB_DEVICE", null);
+            form.PairThread(Newdir);
+            Assert.Equal("No device found.\n", Log);
+        }
+    }
+}
