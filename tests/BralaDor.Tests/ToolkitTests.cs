@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -63,6 +64,17 @@ namespace BralaDor.Tests {
             form.SaveLogDelThread(Newdir, exported);
             Assert.Equal("b", File.ReadAllText(Path.Combine(exported, "b.ips")));
             Assert.Empty(Directory.GetFiles(Path.Combine(phone, "CrashReports")));
+        }
+
+        [Fact]
+        public void SyslogMonitorPrintsThePhonesSyslog() {
+            Pair();
+            File.WriteAllText(Path.Combine(phone, "syslog"), "kernel: boot\nsyslogd: started\n");
+            Process monitor = Process.Start(new ProcessStartInfo(Path.Combine(Newdir, "ObmeVik.exe")) {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            Assert.Equal("kernel: boot\nsyslogd: started\n", monitor.StandardOutput.ReadToEnd());
         }
 
         [Fact]
