@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -91,6 +93,25 @@ namespace BralaDor.Tests {
             form.AppendAppLogTextBox("Pairing Device:\n");
             form.ClearBoxes();
             Assert.Equal("", Log);
+        }
+
+        [Fact]
+        public void HelpAndYouTubeHandTheirLinksToCmdStart() {
+            // A recording cmd first on PATH stands for the one in stubs/.
+            string bin = Path.GetDirectoryName(phone), record = Path.Combine(bin, "cmd.log");
+            File.WriteAllText(Path.Combine(bin, "cmd"), "#!/bin/sh\necho \"$@\" >> '" + record + "'\n");
+            Process.Start("chmod", "+x '" + Path.Combine(bin, "cmd") + "'").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+
+            MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            click.Invoke(form.Controls["Help"], new object[] { EventArgs.Empty });
+            click.Invoke(form.Controls["YouTube"], new object[] { EventArgs.Empty });
+            for (int i = 0; i < 100 && (!File.Exists(record) || File.ReadAllLines(record).Length < 2); i++) {
+                Thread.Sleep(100);
+            }
+            string[] started = File.ReadAllLines(record);
+            Assert.Contains("/c start http://toolvendor.example/blog-1-1/introsyslogmonitoringtool", started);
+            Assert.Contains("/c start https://youtu.be/-HJYbWFUhrg", started);
         }
 
         [Fact]
