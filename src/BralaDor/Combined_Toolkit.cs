@@ -154,7 +154,7 @@ namespace BralaDor {
         /// </summary>
         public void PairThread(string newDir)
         {
-            Process process = new Process
+            using Process process = new Process
             {
                 StartInfo = new ProcessStartInfo
                 {
@@ -179,7 +179,7 @@ namespace BralaDor {
 
         public void UnPairThread(string newDir)
         {
-            Process process = new Process
+            using Process process = new Process
             {
                 StartInfo = new ProcessStartInfo
                 {
@@ -276,7 +276,7 @@ namespace BralaDor {
         /// </summary>
         public void SaveLogThread(string newDir, String Path)
         {
-            Process process = new Process
+            using Process process = new Process
             {
                 StartInfo = new ProcessStartInfo
                 {
@@ -300,7 +300,7 @@ namespace BralaDor {
 
         public void SaveLogDelThread(string newDir, string Path)
         {
-            Process process = new Process
+            using Process process = new Process
             {
                 StartInfo = new ProcessStartInfo
                 {
@@ -327,7 +327,7 @@ namespace BralaDor {
         /// </summary>
         public void SyslogMonitor(string newDir)
         {
-            Process process = new Process
+            using Process process = new Process
             {
                 StartInfo = new ProcessStartInfo
                 {
@@ -370,9 +370,9 @@ namespace BralaDor {
                     }
                     catch (Exception)
                     {
-                        // A failure is only logged, and the export below still starts with the
-                        // same path.
+                        // A failure is logged and the export does not start.
                         AppendAppLogTextBox("Error Creating Directory...\n");
+                        return;
                     }
 
                     //TrashEnable.checked
