@@ -53,80 +53,56 @@ namespace BralaDor {
 
             // Convert Resource To File
 
-            string Resource5_Base64 = Properties.Resources.getopt;    // turn resource to string
-            // The resource text is decoded as hex, two characters per byte, so a 10-character
-            // string yields 5 bytes. Odd length or non-hex characters throw FormatException.
-            byte[] Resource5_byte   = Convert.FromHexString(Resource5_Base64); // Turn string to byte
             // OpenWrite does not truncate an existing file, which is harmless here only because
             // the GUID folder was just created empty.
-            BinaryWriter macSDK     = new BinaryWriter(File.OpenWrite(tempDir + "/getopt.dll"));  // Open File Stream
-            macSDK.Write(Resource5_byte); // Write bytes to file
+            BinaryWriter getopt     = new BinaryWriter(File.OpenWrite(tempDir + "/getopt.dll"));  // Open File Stream
+            // The resource text is decoded as hex, two characters per byte, so a 10-character
+            // string yields 5 bytes. Odd length or non-hex characters throw FormatException.
+            getopt.Write(Convert.FromHexString(Properties.Resources.getopt)); // Write bytes to file
 
-            string Resource6_Base64     = Properties.Resources.idevicepair;    // turn resource to string
-            byte[] Resource6_byte       = Convert.FromHexString(Resource6_Base64); // Turn string to byte
             BinaryWriter iDevicePair     = new BinaryWriter(File.OpenWrite(tempDir + "/idevicepair.exe"));  // Open File Stream
-            iDevicePair.Write(Resource6_byte); // Write bytes to file
+            iDevicePair.Write(Convert.FromHexString(Properties.Resources.idevicepair)); // Write bytes to file
 
-            string Resource7_Base64     = Properties.Resources.imobiledevice;    // turn resource to string
-            byte[] Resource7_byte       = Convert.FromHexString(Resource7_Base64); // Turn string to byte
             BinaryWriter libiMobileDevice = new BinaryWriter(File.OpenWrite(tempDir + "/imobiledevice.dll"));
-            libiMobileDevice.Write(Resource7_byte); // Write bytes to file
+            libiMobileDevice.Write(Convert.FromHexString(Properties.Resources.imobiledevice)); // Write bytes to file
 
-            string Resource8_Base64     = Properties.Resources.crypto;    // turn resource to string
-            byte[] Resource8_byte       = Convert.FromHexString(Resource8_Base64); // Turn string to byte
             // The libraries are written beside the executables and under these exact names,
             // because the tools load them by name from their own folder.
             BinaryWriter libcrypto = new BinaryWriter(File.OpenWrite(tempDir + "/libcrypto-1_1-x64.dll"));
-            libcrypto.Write(Resource8_byte); // Write bytes to file
+            libcrypto.Write(Convert.FromHexString(Properties.Resources.crypto)); // Write bytes to file
 
-            string Resource9_Base64     = Properties.Resources.libssl;    // turn resource to string
-            byte[] Resource9_byte       = Convert.FromHexString(Resource9_Base64); // Turn string to byte
             BinaryWriter libssl = new BinaryWriter(File.OpenWrite(tempDir + "/libssl-1_1-x64.dll"));
-            libssl.Write(Resource9_byte); // Write bytes to file
+            libssl.Write(Convert.FromHexString(Properties.Resources.libssl)); // Write bytes to file
 
-            string Resource10_Base64     = Properties.Resources.plist;    // turn resource to string
-            byte[] Resource10_byte       = Convert.FromHexString(Resource10_Base64); // Turn string to byte
             BinaryWriter Libplist = new BinaryWriter(File.OpenWrite(tempDir + "/plist.dll"));
-            Libplist.Write(Resource10_byte); // Write bytes to file
+            Libplist.Write(Convert.FromHexString(Properties.Resources.plist)); // Write bytes to file
 
-            string Resource11_Base64     = Properties.Resources.usb;    // turn resource to string
-            byte[] Resource11_byte       = Convert.FromHexString(Resource11_Base64); // Turn string to byte
             BinaryWriter Libusbmuxd = new BinaryWriter(File.OpenWrite(tempDir + "/usbmuxd.dll"));
-            Libusbmuxd.Write(Resource11_byte); // Write bytes to file
+            Libusbmuxd.Write(Convert.FromHexString(Properties.Resources.usb)); // Write bytes to file
 
-            string Resource12_Base64     = Properties.Resources.idevicesyslog;    // turn resource to string
-            byte[] Resource12_byte       = Convert.FromHexString(Resource12_Base64); // Turn string to byte
             BinaryWriter idevicesyslog     = new BinaryWriter(File.OpenWrite(tempDir + "/idevicesyslog.exe"));  // Open File Stream
-            idevicesyslog.Write(Resource12_byte); // Write bytes to file
+            idevicesyslog.Write(Convert.FromHexString(Properties.Resources.idevicesyslog)); // Write bytes to file
 
-            string Resource13_Base64     = Properties.Resources.idevicecrashreport;    // turn resource to string
-            byte[] Resource13_byte       = Convert.FromHexString(Resource13_Base64); // Turn string to byte
             BinaryWriter idevicecrash     = new BinaryWriter(File.OpenWrite(tempDir + "/idevicecrashreport.exe"));  // Open File Stream
-            idevicecrash.Write(Resource13_byte); // Write bytes to file
+            idevicecrash.Write(Convert.FromHexString(Properties.Resources.idevicecrashreport)); // Write bytes to file
 
-            string Resource14_Base64     = Properties.Resources.Syslogmon;    // turn resource to string
-            byte[] Resource14_byte       = Convert.FromHexString(Resource14_Base64); // Turn string to byte
             // ObmeVik.exe starts from ObmeVik.dll and ObmeVik.runtimeconfig.json, so all three
             // must stay in the same folder.
             BinaryWriter syslogmondotexe     = new BinaryWriter(File.OpenWrite(tempDir + "/ObmeVik.exe"));  // Open File Stream
-            syslogmondotexe.Write(Resource14_byte); // Write bytes to file
+            syslogmondotexe.Write(Convert.FromHexString(Properties.Resources.Syslogmon)); // Write bytes to file
 
-            string Resource15_Base64     = Properties.Resources.Syslogmondll;    // turn resource to string
-            byte[] Resource15_byte       = Convert.FromHexString(Resource15_Base64); // Turn string to byte
             BinaryWriter syslogmondotdll     = new BinaryWriter(File.OpenWrite(tempDir + "/ObmeVik.dll"));  // Open File Stream
-            syslogmondotdll.Write(Resource15_byte); // Write bytes to file
+            syslogmondotdll.Write(Convert.FromHexString(Properties.Resources.Syslogmondll)); // Write bytes to file
 
-            string Resource16_Base64     = Properties.Resources.Syslogmonconfig;    // turn resource to string
-            byte[] Resource16_byte       = Convert.FromHexString(Resource16_Base64); // Turn string to byte
             BinaryWriter syslogmonconfig     = new BinaryWriter(File.OpenWrite(tempDir + "/ObmeVik.runtimeconfig.json"));  // Open File Stream
-            syslogmonconfig.Write(Resource16_byte); // Write bytes to file
+            syslogmonconfig.Write(Convert.FromHexString(Properties.Resources.Syslogmonconfig)); // Write bytes to file
 
             #endregion
 
             #region Resource Narrowing
 
             //Close Sream
-            macSDK.Dispose();
+            getopt.Dispose();
             // Disposing flushes the buffered bytes. Before this block finishes a file may be
             // incomplete or still open, so no tool may be started from this folder earlier.
             iDevicePair.Dispose();
