@@ -99,7 +99,7 @@ namespace BralaDor {
 
             #endregion
 
-            #region Resource Narrowing
+            #region Close Streams
 
             //Close Sream
             getopt.Dispose();
