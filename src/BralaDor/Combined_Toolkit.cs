@@ -204,7 +204,7 @@ namespace BralaDor {
             
         }
 
-        private void Unpair_Click_1(object sender, EventArgs e)
+        private void Unpair_Click(object sender, EventArgs e)
         {
             ApplicationLogTextBox.AppendText("Unpairing Device:\n"); // Write to Application Log
 
@@ -425,7 +425,7 @@ namespace BralaDor {
         /// Wired to NoTrash. Both handlers read TrashEnable.Checked, so Enab follows TrashEnable
         /// whichever button fires.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, EventArgs e) {
+        private void NoTrash_CheckedChanged(object sender, EventArgs e) {
             if (TrashEnable.Checked) {
                 Enab = true;
             }

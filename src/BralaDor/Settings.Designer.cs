@@ -57,7 +57,7 @@ namespace BralaDor {
             NoTrash.Text = "Maintain logs on device on export";
             NoTrash.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             NoTrash.UseVisualStyleBackColor = true;
-            NoTrash.CheckedChanged += radioButton1_CheckedChanged;
+            NoTrash.CheckedChanged += NoTrash_CheckedChanged;
             // 
             // Settings
             // 

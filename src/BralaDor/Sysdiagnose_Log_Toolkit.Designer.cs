@@ -53,7 +53,7 @@ namespace BralaDor
             this.Unpair.TabIndex = 3;
             this.Unpair.Text = "Unpair Device";
             this.Unpair.UseVisualStyleBackColor = true;
-            this.Unpair.Click += new System.EventHandler(this.Unpair_Click_1);
+            this.Unpair.Click += new System.EventHandler(this.Unpair_Click);
             // 
             // PairBtn
             // 
